@@ -4,16 +4,13 @@ namespace GraphingCalc
 {
     class UI
     {
-        /// <summary>
-        /// Console.ReadLine returns null when input ends, so ToLower would throw at that point.
-        /// </summary>
         public string GetInput()
         {
             string input = "";
             Console.Write("Y = >");
             // Input is lowercased before any matching, so "HELP", "Set-X" and formulas in capitals
             // are handled the same as lowercase.
-            input = Console.ReadLine().ToLower();
+            input = Console.ReadLine()?.ToLower() ?? "exit";
 
             if (input == "help")
             {

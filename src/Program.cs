@@ -1,0 +1,16 @@
+using System;
+
+namespace GraphingCalc
+{
+    static class Program
+    {
+        public static void Main()
+        {
+            X.Initialize();
+            UI ui = new UI();
+            for (string input = ui.GetInput(); input != "exit"; input = ui.GetInput())
+            {
+            }
+        }
+    }
+}

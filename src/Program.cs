@@ -10,6 +10,17 @@ namespace GraphingCalc
             UI ui = new UI();
             for (string input = ui.GetInput(); input != "exit"; input = ui.GetInput())
             {
+                try
+                {
+                    if (input != "")
+                    {
+                        Plot.Draw(input);
+                    }
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine(e.Message);
+                }
             }
         }
     }

@@ -89,9 +89,9 @@ namespace GraphingCalc
             {
                 return b;
             }
-            pos++;
+            MathDel op = operators[tokens[pos++].type];
             Func<double> exponent = Unary();
-            return () => operators[Type.Power](b(), exponent());
+            return () => op(b(), exponent());
         }
     }
 }

@@ -17,16 +17,17 @@ namespace GraphingCalc
             {
                 throw new InvalidOperationException("Invalid window dimensions or increment for y.");
             }
-            List<(double x, double y)> points = new();
+            List<(double x, double y, double row)> points = new();
             X.Reset();
             do
             {
-                points.Add((X.Value.num, formula()));
+                double y = formula();
+                points.Add((X.Value.num, y, Math.Round((y - oo.start) / oo.increment)));
             }
             while (!X.Next());
             for (double row = Math.Ceiling((oo.stop - oo.start) / oo.increment) - 1; row >= 0; row--)
             {
-                Console.WriteLine(string.Concat(points.Select(p => Math.Round((p.y - oo.start) / oo.increment) == row ? '*' : ' ')));
+                Console.WriteLine(string.Concat(points.Select(p => p.row == row ? '*' : ' ')));
             }
             if (Settings.numbers)
             {
